@@ -1,0 +1,77 @@
+namespace PersonalHistory {
+    using System.ComponentModel;
+    using CrystalDecisions.Shared;
+    using CrystalDecisions.ReportSource;
+    using CrystalDecisions.CrystalReports.Engine;
+
+
+    public class rptPersonalHistoryBack : ReportClass {
+
+        public rptPersonalHistoryBack() {
+        }
+
+        public override string ResourceName {
+            get {
+                return "rptPersonalHistoryBack.rpt";
+            }
+            set {
+            }
+        }
+
+        public override bool NewGenerator {
+            get {
+                return true;
+            }
+            set {
+            }
+        }
+
+        public override string FullResourceName {
+            get {
+                return "PersonalHistory.rptPersonalHistoryBack.rpt";
+            }
+            set {
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
+        public Section Section1 {
+            get {
+                return this.ReportDefinition.Sections[0];
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
+        public Section Section2 {
+            get {
+                return this.ReportDefinition.Sections[1];
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
+        public Section Section3 {
+            get {
+                return this.ReportDefinition.Sections[2];
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
+        public Section Section4 {
+            get {
+                return this.ReportDefinition.Sections[3];
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
+        public Section Section5 {
+            get {
+                return this.ReportDefinition.Sections[4];
+            }
+        }
+    }
+}
