@@ -74,7 +74,7 @@ namespace PersonalHistory
             this.dgvPersonalHistoy.Location = new System.Drawing.Point(12, 57);
             this.dgvPersonalHistoy.Name = "dgvPersonalHistoy";
             this.dgvPersonalHistoy.ReadOnly = true;
-            this.dgvPersonalHistoy.RowTemplate.Height = 21;
+            this.dgvPersonalHistoy.RowTemplate.Height = 28;
             this.dgvPersonalHistoy.Size = new System.Drawing.Size(635, 272);
             this.dgvPersonalHistoy.TabIndex = 1;
             this.dgvPersonalHistoy.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPersonalHistoy_CellContentClick);
