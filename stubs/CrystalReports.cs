@@ -124,6 +124,9 @@ namespace CrystalDecisions.Windows.Forms
                     }
                 }
                 txtPage.Text = sb.ToString();
+
+                // 表示したときに全体が選択されないようにする
+                txtPage.Select(0, 0);
             }
         }
     }
