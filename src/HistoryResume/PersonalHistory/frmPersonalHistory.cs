@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Globalization;
-using System.Text;
 using System.Windows.Forms;
 
 namespace PersonalHistory
@@ -131,12 +130,12 @@ namespace PersonalHistory
             }
 
             // 保存済みの内容を削除して入れ直す
-            sbSql.Length = 0;
             foreach (string tableName in new string[] { "Info", "SchoolEducation", "WorkHistory", "License", "WishContents" })
             {
-                sbSql.AppendFormat("DELETE FROM {0} WHERE {0}ID={1};", tableName, PersonalHistoryListID);
+                CommonUtil.ControlsUtil.DeleteDBbyControls(tableName, " where " + tableName + "ID = " + PersonalHistoryListID);
             }
 
+            sbSql.Length = 0;
             sbSql.Append("INSERT INTO Info (InfoID, Name, NameKana, Birth, Sex, Address, Tel) VALUES (");
             sbSql.AppendFormat("{0}, {1}, {2}, {3}, ", PersonalHistoryListID, ToSqlText(txtName.Text), ToSqlText(txtNameKana.Text), ToSqlText(txtBirth.Text));
             sbSql.AppendFormat("{0}, {1}, {2});", ToSqlText(cmbSex.Text), ToSqlText(txtAddress.Text), ToSqlText(txtTel.Text));
