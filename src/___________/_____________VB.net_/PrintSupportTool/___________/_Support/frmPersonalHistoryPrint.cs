@@ -191,7 +191,7 @@ namespace PersonalHistory
 
             while (dsGakIn.Tables["work"].Rows.Count > 18)
             {
-                dsGakIn.Tables["work"].Rows[dsGakIn.Tables["work"].Rows.Count - 1].Delete();
+                dsGakIn.Tables["work"].Rows.RemoveAt(dsGakIn.Tables["work"].Rows.Count - 1);
             }
 
             if (PrintModePage == 0 || PrintModePage == 2)
