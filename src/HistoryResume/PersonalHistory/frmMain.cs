@@ -20,7 +20,7 @@ namespace PersonalHistory
         private CommonUtil.btnBmpButton btnWriteTypePrint;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.WebBrowser webBrowser1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn aukPersonalHistoryListID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPersonalHistoryListID;
         private System.Windows.Forms.DataGridViewTextBoxColumn colMakeDate;
         private System.Windows.Forms.DataGridViewTextBoxColumn colComment;
         private System.Windows.Forms.DataGridViewButtonColumn btnPersonalHistoryUpdate;
@@ -42,7 +42,7 @@ namespace PersonalHistory
             System.Windows.Forms.DataGridViewCellStyle commentCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle delCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             this.dgvPersonalHistoy = new System.Windows.Forms.DataGridView();
-            this.aukPersonalHistoryListID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colPersonalHistoryListID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colMakeDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colComment = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnPersonalHistoryUpdate = new System.Windows.Forms.DataGridViewButtonColumn();
@@ -65,7 +65,7 @@ namespace PersonalHistory
             this.dgvPersonalHistoy.AllowUserToDeleteRows = false;
             this.dgvPersonalHistoy.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvPersonalHistoy.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.aukPersonalHistoryListID,
+            this.colPersonalHistoryListID,
             this.colMakeDate,
             this.colComment,
             this.btnPersonalHistoryUpdate,
@@ -79,13 +79,13 @@ namespace PersonalHistory
             this.dgvPersonalHistoy.TabIndex = 1;
             this.dgvPersonalHistoy.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPersonalHistoy_CellContentClick);
             // 
-            // aukPersonalHistoryListID
+            // colPersonalHistoryListID
             // 
-            this.aukPersonalHistoryListID.DataPropertyName = "PersonalHistoryListID";
-            this.aukPersonalHistoryListID.HeaderText = "aukPersonalHistoryListID";
-            this.aukPersonalHistoryListID.Name = "aukPersonalHistoryListID";
-            this.aukPersonalHistoryListID.ReadOnly = true;
-            this.aukPersonalHistoryListID.Visible = false;
+            this.colPersonalHistoryListID.DataPropertyName = "PersonalHistoryListID";
+            this.colPersonalHistoryListID.HeaderText = "colPersonalHistoryListID";
+            this.colPersonalHistoryListID.Name = "colPersonalHistoryListID";
+            this.colPersonalHistoryListID.ReadOnly = true;
+            this.colPersonalHistoryListID.Visible = false;
             // 
             // colMakeDate
             // 
