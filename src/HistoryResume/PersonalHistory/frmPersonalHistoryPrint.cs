@@ -165,25 +165,25 @@ namespace PersonalHistory
 
             // 裏面用の学歴・職歴を用紙ごとの行数まで補う
             // 補う行数
-            int iMax15Num = 0;
+            int iGaku2CountMax = 0;
             if (PaperType == 0) {
             
-                iMax15Num = 0;
+                iGaku2CountMax = 0;
             }
             else if (PaperType == 1) {
             
-                iMax15Num = 4;
+                iGaku2CountMax = 4;
             }
             else if (PaperType == 2) {
             
-                iMax15Num = 6;
+                iGaku2CountMax = 6;
             }
             else if (PaperType == 3) {
             
-                iMax15Num = 8;
+                iGaku2CountMax = 8;
             }
 
-            while (dsGakIn2.Rows.Count < iMax15Num)
+            while (dsGakIn2.Rows.Count < iGaku2CountMax)
             {               
                 DataRow drEmp3 = dsGakIn2.NewRow();
                 dsGakIn2.Rows.Add(drEmp3);
@@ -238,30 +238,30 @@ namespace PersonalHistory
 
 
             // 用紙ごとの免許・資格の行数
-            int iKeyCountMax = 0;
+            int iMenCountMax = 0;
             if (PaperType == 0)
             {
 
-                iKeyCountMax = 12;
+                iMenCountMax = 12;
             }
             else if (PaperType == 1)
             {
 
-                iKeyCountMax = 7;
+                iMenCountMax = 7;
             }
             else if (PaperType == 2)
             {
 
-                iKeyCountMax = 5;
+                iMenCountMax = 5;
             }
             else if (PaperType == 3)
             {
 
-                iKeyCountMax = 3;
+                iMenCountMax = 3;
             }
 
 
-            while (dsGakIn.Tables["work"].Rows.Count < iKeyCountMax)
+            while (dsGakIn.Tables["work"].Rows.Count < iMenCountMax)
                 {
                 // 資格タグに行追加
 
