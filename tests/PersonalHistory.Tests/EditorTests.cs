@@ -9,7 +9,7 @@ using static PersonalHistory.Tests.FormDriver;
 namespace PersonalHistory.Tests
 {
     /// <summary>
-    /// 履歴書入力画面: 新規作成 (J2)、保存済みの履歴書の変更 (J3) です。
+    /// 履歴書入力画面: 新規作成、保存済みの履歴書の変更です。
     /// </summary>
     public class EditorTests
     {

@@ -8,7 +8,7 @@ using static PersonalHistory.Tests.FormDriver;
 namespace PersonalHistory.Tests
 {
     /// <summary>
-    /// メイン画面: 一覧 (J1)、削除 (J4) です。
+    /// メイン画面: 一覧、削除です。
     /// </summary>
     public class MainFormTests
     {

@@ -9,7 +9,7 @@ using static PersonalHistory.Tests.FormDriver;
 namespace PersonalHistory.Tests
 {
     /// <summary>
-    /// 印刷: 手書き用の履歴書 (J5)、入力した履歴書 (J6) です。
+    /// 印刷: 手書き用の履歴書、入力した履歴書です。
     /// </summary>
     public class PrintTests
     {
